@@ -14,4 +14,5 @@ public partial class LoadURLFullScreenJS : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown () => Application.OpenURL(url);
   public virtual void Main () { }
+  public string url;
 }

@@ -13,4 +13,5 @@ public partial class PlayMyWebURLFullScreen : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown () => Handheld.PlayFullScreenMovie(myWebURL);
   public virtual void Main () { }
+  public string myWebURL;
 }

@@ -14,4 +14,5 @@ public partial class PlayMyWebURLFullScreenClickEnds : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown () => Handheld.PlayFullScreenMovie(myWebURL, Color.black, FullScreenMovieControlMode.CancelOnInput);
   public virtual void Main () { }
+  public string myWebURL;
 }

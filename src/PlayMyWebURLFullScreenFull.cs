@@ -14,4 +14,5 @@ public partial class PlayMyWebURLFullScreenFull : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown () => Handheld.PlayFullScreenMovie(myWebURL, Color.black, FullScreenMovieControlMode.Full);
   public virtual void Main () { }
+  public string myWebURL;
 }

@@ -13,4 +13,5 @@ public partial class PlayMyWebURLFullScreenMini : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown () => Handheld.PlayFullScreenMovie(myWebURL, Color.black, FullScreenMovieControlMode.Minimal);
   public virtual void Main () { }
+  public string myWebURL;
 }

@@ -52,4 +52,5 @@ public partial class SpinMe : MonoBehaviour
   Vector3 speed = new Vector3();
   Vector3 avgSpeed = new Vector3();
   Vector3 targetSpeedX = new Vector3();
+  bool dragging = false;
 }

@@ -48,4 +48,5 @@ public partial class SpinMeHorizontal : MonoBehaviour
   Vector3 speed = new Vector3();
   Vector3 avgSpeed = new Vector3();
   Vector3 targetSpeedX = new Vector3();
+  bool dragging = false;
 }
