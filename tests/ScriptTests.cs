@@ -10,10 +10,11 @@ public class ScriptTests
   /// <summary>What the device was told to do while the action ran, one line each.</summary>
   static string Device (Action action)
   {
+    var before = Console.Out;
     var lines = new StringWriter();
     Console.SetOut(lines);
     action();
-    Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+    Console.SetOut(before);
     return lines.ToString().Trim().ReplaceLineEndings("|");
   }
 
