@@ -26,9 +26,9 @@ public partial class SpinMe : MonoBehaviour
       avgSpeed = Vector3.Lerp(avgSpeed, speed, Time.deltaTime * 5);
     } else {
       if (dragging == true) {
-        // On release, the smoothed drag speed becomes the speed the object keeps spinning at.
+        // On release, the smoothed drag speed becomes the speed the object starts coasting at.
         speed = avgSpeed;
-        dragging = true;
+        dragging = false;
       }
       var temp_float_1 = Time.deltaTime * lerpSpeed;
       // With lerpSpeed 0.5 at 60 fps, each frame keeps about 99% of the speed, so the spin slows

@@ -25,7 +25,7 @@ public partial class SpinMeHorizontal : MonoBehaviour
       if (dragging == true) {
         // On release, the smoothed drag speed becomes the speed the object coasts at.
         speed = avgSpeed;
-        dragging = true;
+        dragging = false;
       }
       var temp_float_1 = Time.deltaTime * lerpSpeed;
       // Each frame the speed eases toward zero, at a rate set by lerpSpeed.

@@ -25,7 +25,7 @@ public partial class SpinMeVertical : MonoBehaviour
       if (dragging == true) {
         // On release, the smoothed drag speed becomes the speed the object coasts at.
         speed = avgSpeed;
-        dragging = true;
+        dragging = false;
       }
       var temp_float_1 = Time.deltaTime * lerpSpeed;
       speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);

@@ -14,6 +14,7 @@ public partial class VibandGo : MonoBehaviour
     // The fixed page opens first, then the device vibrates.
     Application.OpenURL("http://media.example/video.html");
     Handheld.Vibrate();
+    dragging = true;
   }
   /// <summary>
   /// The device vibrates on every frame that the pointer stays over the collider.
@@ -31,13 +32,13 @@ public partial class VibandGo : MonoBehaviour
   {
     if (Input.GetMouseButton(0) == true && dragging == true) {
       speed = new Vector3(- Input.GetAxis("Mouse X"), Input.GetAxis("Mouse Y"), 0);
-      // avgSpeed follows the drag at rate 5 per second, giving a smoothed speed to keep spinning
+      // avgSpeed follows the drag at rate 5 per second, giving a smoothed speed to start coasting
       // at after release.
       avgSpeed = Vector3.Lerp(avgSpeed, speed, Time.deltaTime * 5);
     } else {
       if (dragging == true) {
         speed = avgSpeed;
-        dragging = true;
+        dragging = false;
       }
       var temp_float_1 = Time.deltaTime * lerpSpeed;
       speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);

@@ -34,6 +34,15 @@ public class ScriptTests
     Assert.Equal(z, v.z, 3);
   }
 
+  /// <summary>Long after the button is up, a second of frames leaves the direction where it was.</summary>
+  static void ComesToRest (Action update, Func<Vector3> direction)
+  {
+    Frames(update, false, 0, 0, 3000);
+    var before = direction();
+    Frames(update, false, 0, 0, 60);
+    Near(before.x, before.y, before.z, direction());
+  }
+
   static float Cos (float degrees) => MathF.Cos(degrees * MathF.PI / 180);
   static float Sin (float degrees) => MathF.Sin(degrees * MathF.PI / 180);
 
@@ -76,6 +85,7 @@ public class ScriptTests
     var right = t.right;
     Frames(script.Update, false, 0, 0, 30);
     Assert.NotEqual(right.x, t.right.x, 2);
+    ComesToRest(script.Update, () => t.right);
   }
 
   [Fact]
@@ -91,6 +101,7 @@ public class ScriptTests
     Frames(script.Update, false, 0, 0, 30);
     Assert.NotEqual(-1, t.right.x, 2);
     Near(0, 1, 0, t.up);
+    ComesToRest(script.Update, () => t.right);
   }
 
   [Fact]
@@ -106,6 +117,7 @@ public class ScriptTests
     Frames(script.Update, false, 0, 0, 30);
     Assert.NotEqual(Cos(340), t.up.y, 2);
     Near(1, 0, 0, t.right);
+    ComesToRest(script.Update, () => t.up);
   }
 
   [Fact]
@@ -117,5 +129,10 @@ public class ScriptTests
     Assert.Equal("vibrate", Device(script.OnMouseOver));
     Frames(script.Update, true, 1, 0, 1);
     Near(Cos(10), 0, Sin(10), script.transform.right);
+    ComesToRest(script.Update, () => script.transform.up);
+    var up = script.transform.up;
+    Device(script.OnMouseDown);
+    Frames(script.Update, true, 0, 1, 1);
+    Assert.NotEqual(up.y, script.transform.up.y, 2);
   }
 }
