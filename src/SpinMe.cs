@@ -30,10 +30,9 @@ public partial class SpinMe : MonoBehaviour
         speed = avgSpeed;
         dragging = false;
       }
-      var temp_float_1 = Time.deltaTime * lerpSpeed;
       // With lerpSpeed 0.5 at 60 fps, each frame keeps about 99% of the speed, so the spin slows
       // gradually.
-      speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);
+      speed = Vector3.Lerp(speed, Vector3.zero, Time.deltaTime * lerpSpeed);
     }
     // The axes come from the main camera, so the spin follows the viewer's view rather than the
     // object's own axes.

@@ -27,9 +27,8 @@ public partial class SpinMeHorizontal : MonoBehaviour
         speed = avgSpeed;
         dragging = false;
       }
-      var temp_float_1 = Time.deltaTime * lerpSpeed;
       // Each frame the speed eases toward zero, at a rate set by lerpSpeed.
-      speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);
+      speed = Vector3.Lerp(speed, Vector3.zero, Time.deltaTime * lerpSpeed);
     }
     // Only the x part is applied, around the camera's up axis, so the object turns side to side
     // only.

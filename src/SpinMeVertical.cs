@@ -27,8 +27,7 @@ public partial class SpinMeVertical : MonoBehaviour
         speed = avgSpeed;
         dragging = false;
       }
-      var temp_float_1 = Time.deltaTime * lerpSpeed;
-      speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);
+      speed = Vector3.Lerp(speed, Vector3.zero, Time.deltaTime * lerpSpeed);
     }
     // Only the y part is applied, around the camera's right axis, so the object turns up and down
     // only.

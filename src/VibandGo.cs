@@ -40,8 +40,7 @@ public partial class VibandGo : MonoBehaviour
         speed = avgSpeed;
         dragging = false;
       }
-      var temp_float_1 = Time.deltaTime * lerpSpeed;
-      speed = Vector3.Lerp(speed, Vector3.zero, temp_float_1);
+      speed = Vector3.Lerp(speed, Vector3.zero, Time.deltaTime * lerpSpeed);
     }
     // The axes come from the main camera, so the spin follows the viewer's view.
     transform.Rotate((Camera.main.transform.up* speed.x) * rotationSpeed, Space.World);
